@@ -90,7 +90,7 @@ namespace SLAlbum
             string suffix = ((Canvas)sender).Name.Substring(5); // Strip off the letters
 			// Names are "album" plus the slot index, so dropping the first five characters leaves
 			// the index, e.g. "album11" gives "11". The storyboards are looked up by that suffix.
-			string Aniname = "mouseEnter" + suffix.ToString();
+			string Aniname = "mouseEnter" + suffix;
 			((Storyboard)FindName(Aniname)).Begin();//Proform the animation
 			
         }
